@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace MyCalculator
+{
+    public partial class App : Application
+    {
+    }
+}
